@@ -54,7 +54,7 @@ namespace IAStorIcon
                 return;
             }
 
-            // Uses the event source as the log name argument's source; the event ID is the numeric
+            // Writes under the VROC_UI event source; the event ID is the numeric
             // value of the event type, so changing that enum's values changes the IDs written.
             EventLog.WriteEntry(VrocEventSource, message, eventLogEntryType, (int)@event.Type);
         }
